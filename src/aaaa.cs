@@ -723,9 +723,7 @@ public class aaaa : MonoBehaviour
 
         float y = transform.position.y - Ana.TerH(transform.position.x, transform.position.z);
 
-        // Walking sets a negative speed of 0.6 × speedrun, which moves the creature backwards
-        // along its facing.
-        hiz = Ana.speedrun * -0.6f;
+        hiz = Ana.speedrun * 0.6f;
         Ana.m_aaaa = 1;
     }
 
@@ -803,10 +801,10 @@ public class aaaa : MonoBehaviour
 
 
 
-        // Sprint (fps_b) takes 10 percent off the run speed that BtRun has just set.
+        // Sprint (fps_b) adds 10 percent to the run speed that BtRun has just set.
         if (Ana.fps_b == true)
         {
-            hiz *= 0.9f;
+            hiz *= 1.1f;
         }
 
     }
@@ -1145,8 +1143,7 @@ public class aaaa : MonoBehaviour
 
             accelY_z = _yy;
 
-            // The pitch step reuses the sideways tilt change in _fark, not _fark2.
-            if (_fark > -0.03f)
+            if (_fark2 > -0.03f)
             {
                 _deg = _yy * BASOYNATACI;
 

@@ -25,5 +25,7 @@ public class level1_sc : MonoBehaviour
 
     void OnClick()
     {
+        Ana.lev_i = 1;
+        Ana.game_b = true;
     }
 }
