@@ -284,8 +284,8 @@ public class YaratikTests
         Oyun.Kur();
         Oyun.Oynat("touch kaya", "59");
         Oyun.Yakin(2.3f * 1.2f, Oyun.aaaa.position.z);
-        Oyun.Oynat("leave kaya", "30");
-        Oyun.Yakin(2.3f * 1.2f, Oyun.aaaa.position.z);
+        Oyun.Oynat("leave kaya", "30", "touch odun");
+        Oyun.Yakin(2.3f * 1.2f * 61 / 60, Oyun.aaaa.position.z);
     }
 
     [Fact]
