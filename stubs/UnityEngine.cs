@@ -36,7 +36,6 @@ namespace UnityEngine
         public static Vector3 forward { get { return new Vector3(0, 0, 1); } }
 
         public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
-        public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
         public static Vector3 operator *(Vector3 a, float d) { return new Vector3(a.x * d, a.y * d, a.z * d); }
         public static Vector3 operator *(float d, Vector3 a) { return a * d; }
 
@@ -119,7 +118,7 @@ namespace UnityEngine
     {
     }
 
-    public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
+    public enum ForceMode { Force, Impulse }
 
     public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
 
@@ -290,12 +289,7 @@ namespace UnityEngine
 
         Vector3 Degisim(Vector3 f, ForceMode mode)
         {
-            if (mode == ForceMode.Force || mode == ForceMode.Impulse)
-            {
-                f = f * (1 / mass);
-            }
-
-            return mode == ForceMode.Force || mode == ForceMode.Acceleration ? f * Time.deltaTime : f;
+            return f * ((mode == ForceMode.Impulse ? 1 : Time.deltaTime) / mass);
         }
 
         public void AddForce(Vector3 force, ForceMode mode = ForceMode.Force) { velocity = velocity + Degisim(force, mode); }

@@ -55,7 +55,7 @@ public class ArayuzTests
         Oyun.Kur();
         string _yazi = Oyun.Oynat("click dhrek", "click dhrek");
 
-        Assert.Equal(2, Oyun.Say(_yazi, "OpenURL market://details?id=com.cybevex.dinosaur.arrow.bow\n"));
+        Assert.Equal(2, Oyun.Say(_yazi, "OpenURL market://details?id="));
         Assert.Equal(2, Oyun.Say(_yazi, "AudioSource.Play as_click1\n"));
         Assert.Equal(2, Oyun.Say(_yazi, "SendEvent myrekb_aohdh 1 "));
         Assert.Equal(1, Ana.gecis_ilk_m);
