@@ -69,8 +69,12 @@ public class Saldiran : MonoBehaviour
         hasar = d;
     }
 
-    public static Saldiran Gelir()
+    /// <summary>
+    /// An attacker in reach of a creature of that level.
+    /// </summary>
+    public static Saldiran Gelir(int select_i)
     {
+        Ana.select_i = select_i;
         Saldiran _s = new GameObject("saldiran", typeof(Rigidbody), typeof(Saldiran)).GetComponent<Saldiran>();
         Ana.saldiran_go = _s.gameObject;
         Ana.zebra_var = true;

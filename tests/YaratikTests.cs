@@ -162,8 +162,7 @@ public class YaratikTests
     public void BiteHitsThePresentAttackerForItsLevel(int select, float hasar)
     {
         Oyun.Kur();
-        Ana.select_i = select;
-        Saldiran _s = Saldiran.Gelir();
+        Saldiran _s = Saldiran.Gelir(select);
         string _yazi = Oyun.Oynat("z");
 
         Assert.Equal(5, Ana.m_aaaa);
@@ -189,8 +188,7 @@ public class YaratikTests
     public void PawStrikesOnceAfterItsDelay(int select, float hasar)
     {
         Oyun.Kur();
-        Ana.select_i = select;
-        Saldiran _s = Saldiran.Gelir();
+        Saldiran _s = Saldiran.Gelir(select);
         Oyun.Oynat("5 x");
         Assert.Equal(4, Ana.m_aaaa);
         Assert.Equal(-1, _s.hasar);
