@@ -112,7 +112,6 @@ public static class Sahne
     {
         Input.keys.Clear();
         Input.accelerationEventCount = 0;
-        GameObject _aaaa = GameObject.Find("aaaa");
         for (int _i = 0; _i < s.Count; _i++)
         {
             switch (s[_i])
@@ -125,14 +124,14 @@ public static class Sahne
                     GameObject.Find(s[++_i]).SendMessage("OnClick");
                     break;
                 case "send":
-                    _aaaa.SendMessage(s[++_i]);
+                    Ana.aaaa.SendMessage(s[++_i]);
                     break;
                 case "touch":
                     temaslar[s[++_i]] = new Collision { collider = new GameObject(s[_i], typeof(Collider)).GetComponent<Collider>() };
-                    _aaaa.SendMessage("OnCollisionEnter", temaslar[s[_i]]);
+                    Ana.aaaa.SendMessage("OnCollisionEnter", temaslar[s[_i]]);
                     break;
                 case "leave":
-                    _aaaa.SendMessage("OnCollisionExit", temaslar[s[++_i]]);
+                    Ana.aaaa.SendMessage("OnCollisionExit", temaslar[s[++_i]]);
                     temaslar.Remove(s[_i]);
                     break;
                 default:
@@ -143,7 +142,7 @@ public static class Sahne
 
         foreach (Collision _c in temaslar.Values)
         {
-            _aaaa.SendMessage("OnCollisionStay", _c);
+            Ana.aaaa.SendMessage("OnCollisionStay", _c);
         }
 
         Time.time += Time.deltaTime;
