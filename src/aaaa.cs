@@ -644,7 +644,7 @@ public class aaaa : MonoBehaviour
 
         if (Ana.m_aaaa == 12)
         {
-            Ana.m_aaaa = 11;
+            Ana.m_aaaa = 10;
         }
 
         if (Ana.atli_m == 3)
@@ -1117,9 +1117,9 @@ public class aaaa : MonoBehaviour
                     _deg *= (Ana.set_sensor / 0.5f);
                 }
 
-                // Flooring removes small tilt as a dead zone: 0.04 × 20 = 0.8 floors to 0 and
-                // gives no turn.
-                _deg = Mathf.FloorToInt(_deg);
+                // Cutting the fraction toward zero removes small tilt either way as a dead zone:
+                // ±0.04 × 20 = ±0.8 gives 0 and no turn.
+                _deg = (int)_deg;
                 if (Mathf.Abs(_deg) > 0)
                 {
                     if (Ana.m_aaaa == 0)
@@ -1156,7 +1156,7 @@ public class aaaa : MonoBehaviour
                     _deg *= (Ana.set_sensor / 0.5f);
                 }
 
-                _deg = Mathf.FloorToInt(_deg);
+                _deg = (int)_deg;
 
                 _deg *= 0.4f;
                 YukAs(_deg);

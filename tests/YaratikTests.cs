@@ -83,7 +83,7 @@ public class YaratikTests
     public void SidewaysTiltTurnsPastTheDeadZoneScaledBySensorWhileNotShrinking()
     {
         Oyun.Kur();
-        Oyun.Oynat("tilt 0.04 0");
+        Oyun.Oynat("tilt 0.04 0", "tilt -0.04 0");
         Assert.Equal(0, Ana.m_aaaa);
         Oyun.Oynat("tilt 0.5 0", "tilt 0.3 0");
         Assert.Equal(10, Ana.m_aaaa);
@@ -106,7 +106,7 @@ public class YaratikTests
         Oyun.Kur();
         Ana.atli_m = 3;
         Transform _ok = GameObject.Find("archerm").transform;
-        Oyun.Oynat("tilt 0.5 0", "tilt 0 0.5");
+        Oyun.Oynat("tilt 0 -0.04", "tilt 0.5 0", "tilt 0 0.5");
         Oyun.Yakin(0.4f, _ok.localRotation.eulerAngles.x);
         Oyun.Yakin(0.3f, _ok.localRotation.eulerAngles.y);
 
