@@ -85,9 +85,6 @@ public class aaaa : MonoBehaviour
 
         deathExp_ps = GameObject.Find("deathExplosion").GetComponent("ParticleSystem") as ParticleSystem;
 
-        Ana.radar_texs = new Texture[30];
-        // The new array is replaced at once, so Ana.radar_texs ends up as the same array as the
-        // inspector-assigned texs.
         Ana.radar_texs = texs;
 
     }
@@ -255,15 +252,14 @@ public class aaaa : MonoBehaviour
     /// </summary>
     void PerformansOlcer()
     { 
-        float xx = Time.deltaTime;
-        total += xx;
+        total += Time.deltaTime;
         totalc++;
-        totalt += xx;
+        totalt += Time.deltaTime;
         totaltc++;
 
         // The threshold is 0.5 / deltaTime frames, so at 60 fps the short average is recomputed
         // after 30 frames, about half a second.
-        if (++c_fizikivme > 1f * 0.5f / Time.deltaTime)
+        if (++c_fizikivme > 0.5f / Time.deltaTime)
         {
             c_fizikivme = 0;
 
@@ -338,7 +334,7 @@ public class aaaa : MonoBehaviour
 
         if (_alfa < -_limit)
         {
-            transform.Rotate(-(-_hiz) / 1, 0, 0);
+            transform.Rotate(_hiz, 0, 0);
         }
 
         if (_alfa > _lim)
@@ -362,7 +358,7 @@ public class aaaa : MonoBehaviour
 
         if (_beta < -_limit)
         {
-            transform.Rotate(0, 0, -(-_hiz));
+            transform.Rotate(0, 0, _hiz);
         }
 
         if (_beta > _lim)
@@ -721,8 +717,6 @@ public class aaaa : MonoBehaviour
             return;
         }
 
-        float y = transform.position.y - Ana.TerH(transform.position.x, transform.position.z);
-
         hiz = Ana.speedrun * 0.6f;
         Ana.m_aaaa = 1;
     }
@@ -767,32 +761,32 @@ public class aaaa : MonoBehaviour
         if (Ana.m_aaaa == 0)
         {
             Ana.m_aaaa = 2;
-            hiz = Ana.speedrun * 1.0f;
+            hiz = Ana.speedrun;
         }
         else if (Ana.m_aaaa == 1)
         {
             Ana.m_aaaa = 2;
-            hiz = Ana.speedrun * 1.0f;
+            hiz = Ana.speedrun;
         }
         else if (Ana.m_aaaa == 10 || Ana.m_aaaa == 11)
         {
             Ana.m_aaaa = 2;
-            hiz = Ana.speedrun * 1.0f;
+            hiz = Ana.speedrun;
         }
         else if (Ana.m_aaaa == 12)
         {
             Ana.m_aaaa = 2;
-            hiz = Ana.speedrun * 1.0f;
+            hiz = Ana.speedrun;
         }
         else if (Ana.m_aaaa == 2)
         {
             Ana.m_aaaa = 2;
-            hiz = Ana.speedrun * 1.0f;
+            hiz = Ana.speedrun;
         }
         else if (Ana.m_aaaa == 6)
         {
             Ana.m_aaaa = 6;
-            hiz = Ana.speedrun * 1.0f;
+            hiz = Ana.speedrun;
         }
         else
         {
@@ -1234,13 +1228,6 @@ public class aaaa : MonoBehaviour
         {
             return;
         }
-
-        string _xx = col.name + "aaa123";
-
-        string _yy = _xx.Substring(0, 4);
-        string _zz = _yy.Substring(0, 2);
-        char _c1 = _xx[4];
-        char _c2 = _xx[2];
     }
 
     void OnCollisionEnter(Collision col)
