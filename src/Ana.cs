@@ -65,7 +65,7 @@ public class Ana : MonoBehaviour
         gecis_ilk_m = 0;
 
         aaaa = GameObject.Find("aaaa");
-        bloodEff_ps = GameObject.Find("bloodEff").GetComponent("ParticleSystem") as ParticleSystem;
+        bloodEff_ps = GameObject.Find("bloodEff").GetComponent<ParticleSystem>();
         as_aaaa1 = Ses("as_aaaa1");
         as_hit = Ses("as_hit");
         as_whoosh = Ses("as_whoosh");
@@ -86,7 +86,7 @@ public class Ana : MonoBehaviour
 
     static AudioSource Ses(string ad)
     {
-        return GameObject.Find(ad).GetComponent("AudioSource") as AudioSource;
+        return GameObject.Find(ad).GetComponent<AudioSource>();
     }
 
     /// <summary>

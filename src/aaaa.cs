@@ -83,7 +83,7 @@ public class aaaa : MonoBehaviour
         Ana.atli_m = 0;
         Ana.m_aaaa = 0;
 
-        deathExp_ps = GameObject.Find("deathExplosion").GetComponent("ParticleSystem") as ParticleSystem;
+        deathExp_ps = GameObject.Find("deathExplosion").GetComponent<ParticleSystem>();
 
         Ana.radar_texs = texs;
 

@@ -219,7 +219,6 @@ namespace UnityEngine
 
         public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
         public T GetComponent<T>() where T : Component { return (T)components.Find(c => c is T); }
-        public Component GetComponent(string type) { return components.Find(c => c.GetType().Name == type); }
 
         /// <summary>
         /// Calls the method of that name, private ones too, on every script of this object.
