@@ -31,7 +31,7 @@ public class aaaa : MonoBehaviour
     float basoynat;
     bool basoynatyon;
 
-    float c_fizikivme;
+    float fps_c;
 
     float total, totalc;
     float totalt, totaltc;
@@ -259,9 +259,9 @@ public class aaaa : MonoBehaviour
 
         // The threshold is 0.5 / deltaTime frames, so at 60 fps the short average is recomputed
         // after 30 frames, about half a second.
-        if (++c_fizikivme > 0.5f / Time.deltaTime)
+        if (++fps_c > 0.5f / Time.deltaTime)
         {
-            c_fizikivme = 0;
+            fps_c = 0;
 
             fps = (1f / (total / totalc)).ToString();
 
@@ -1077,29 +1077,29 @@ public class aaaa : MonoBehaviour
 
         if (Input.accelerationEventCount > 0)
         {
-            float _xx;
-            float _yy;
+            float _accelX;
+            float _accelY;
 
-            _xx = Input.acceleration.x;
+            _accelX = Input.acceleration.x;
   
-            _yy = Input.acceleration.y + Ana.clbr_y;
+            _accelY = Input.acceleration.y + Ana.clbr_y;
 
 
-            float _fark;
-            float _fark2;
+            float _farkX;
+            float _farkY;
 
             // A tilt that shrinks by more than 0.03 since the last sample is ignored, so the
             // creature turns only while the tilt is held or growing.
-            _fark = Mathf.Abs(_xx) - Mathf.Abs(accelX_z);
-            _fark2 = Mathf.Abs(_yy) - Mathf.Abs(accelY_z);
+            _farkX = Mathf.Abs(_accelX) - Mathf.Abs(accelX_z);
+            _farkY = Mathf.Abs(_accelY) - Mathf.Abs(accelY_z);
 
-            accelX_z = _xx;
+            accelX_z = _accelX;
 
             float _deg;
 
-            if (_fark > -0.03f)
+            if (_farkX > -0.03f)
             {
-                _deg = _xx * BASOYNATACI;
+                _deg = _accelX * BASOYNATACI;
 
                 // set_sensor 0 halves the sensitivity, 0.5 keeps it and 1 doubles it.
                 if (Ana.set_sensor < 0.5)
@@ -1135,11 +1135,11 @@ public class aaaa : MonoBehaviour
                 Ana.atli_mb = 0;
             }
 
-            accelY_z = _yy;
+            accelY_z = _accelY;
 
-            if (_fark2 > -0.03f)
+            if (_farkY > -0.03f)
             {
-                _deg = _yy * BASOYNATACI;
+                _deg = _accelY * BASOYNATACI;
 
                 if (Ana.set_sensor < 0.5)
                 {
@@ -1238,23 +1238,23 @@ public class aaaa : MonoBehaviour
         }
 
         // Padding with "aa" keeps Substring(0, 2) valid for names shorter than two characters.
-        string _xx = col.collider.name + "aa";
-        _xx = _xx.Substring(0, 2);
+        string _onek = col.collider.name + "aa";
+        _onek = _onek.Substring(0, 2);
 
         // Names starting with "ka" or "od" mark a contact that starts the 0.5 s timer used by
         // Update and Pozisyon.
-        if (_xx == "ag")
+        if (_onek == "ag")
         {
         }
-        else if (_xx == "ka")
-        {
-            col_stay_b = true;
-        }
-        else if (_xx == "od")
+        else if (_onek == "ka")
         {
             col_stay_b = true;
         }
-        else if (_xx == "fi")
+        else if (_onek == "od")
+        {
+            col_stay_b = true;
+        }
+        else if (_onek == "fi")
         {
 
             OnTriggerEnter(col.collider);
@@ -1268,17 +1268,17 @@ public class aaaa : MonoBehaviour
             return;
         }
 
-        string _xx = col.collider.name + "aa";
-        _xx = _xx.Substring(0, 2);
+        string _onek = col.collider.name + "aa";
+        _onek = _onek.Substring(0, 2);
 
-        if (_xx == "ag")
+        if (_onek == "ag")
         {
         }
-        else if (_xx == "ka")
+        else if (_onek == "ka")
         {
             col_stay_b = true;
         }
-        else if (_xx == "od")
+        else if (_onek == "od")
         {
             col_stay_b = true;
         }
