@@ -445,7 +445,7 @@ public class aaaa : MonoBehaviour
     /// </summary>
     void SagaSola(float aci_)
     {
-        if (Ana.m_aaaa == 6 || Ana.m_aaaa == 4 || Ana.m_aaaa == 5 || Ana.m_aaaa == 6)
+        if (Ana.m_aaaa == 6 || Ana.m_aaaa == 4 || Ana.m_aaaa == 5)
         {
             return;
         }

@@ -13,7 +13,7 @@ public class dhrek_sc : MonoBehaviour
 	
 	}
 	void OnClick (){  
-// OnClick has no caller in this file, so something outside it must invoke it by name.
+// NGUI sends OnClick to the button when it is tapped.
 Application.OpenURL("market://details?id=com.cybevex.dinosaur.arrow.bow");
 	
 		
